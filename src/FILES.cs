@@ -67,6 +67,8 @@ namespace exapi2
         }
         public string UrlDownload(string Folder, string FileName)
     {
+        Folder = System.Net.WebUtility.UrlEncode(Folder);
+        FileName = System.Net.WebUtility.UrlEncode(FileName);
         // If Ftype is neither "COMMON" nor "MEMBER", url stays empty and the segment branch then
         // returns only the query string.
         string url = string.Empty;
@@ -82,8 +84,8 @@ namespace exapi2
                 // caller gets a bare path with no folder or file name.
                 if (Segment == "FO")
         {
-            // Folder and FileName go in without escaping, so spaces, '&' or '#' in them change the
-            // query. Folder "Reports" and file "a.csv" give
+            // Folder and FileName are escaped as query values, so spaces, '&' or '#' in them stay in
+            // their own parameter. Folder "Reports" and file "a.csv" give
             // "?segment=FO&folderPath=/Reports&filename=a.csv".
             url = url + "?segment=FO&folderPath=/" + Folder + "&filename=" + FileName;
         }
@@ -111,6 +113,7 @@ namespace exapi2
         }
         public string Urllist(string Folder)
 {
+    Folder = System.Net.WebUtility.UrlEncode(Folder);
     // Works the same way as UrlDownload but uses the content path and has no filename parameter.
     string equotelist = string.Empty;
     if (Ftype == "COMMON")
