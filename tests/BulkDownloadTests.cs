@@ -1,0 +1,52 @@
+using exapi2;
+using Xunit;
+
+public class BulkDownloadTests
+{
+    static BulkDownload Make(string ftype, string segment) =>
+        new BulkDownload { Baseurl = "https://h/api", Ftype = ftype, ver = "1.0", Segment = segment };
+
+    [Fact]
+    public void UrlDownloadGivesTheFileAddress() =>
+        Assert.Equal("https://h/api/common/file/download/1.0?segment=FO&folderPath=/Reports&filename=a.csv",
+            Make("COMMON", "FO").UrlDownload("Reports", "a.csv"));
+
+    [Fact]
+    public void UrllistGivesTheFolderAddress() =>
+        Assert.Equal("https://h/api/member/content/1.0?segment=CM&folderPath=/Reports",
+            Make("MEMBER", "CM").Urllist("Reports"));
+
+    [Theory]
+    [InlineData("FO")]
+    [InlineData("CM")]
+    [InlineData("CD")]
+    [InlineData("CO")]
+    [InlineData("MFSS")]
+    [InlineData("SLB")]
+    public void EachSegmentGoesIntoBothAddresses(string segment)
+    {
+        var download = Make("MEMBER", segment);
+        Assert.Equal($"https://h/api/member/file/download/1.0?segment={segment}&folderPath=/R&filename=a.csv",
+            download.UrlDownload("R", "a.csv"));
+        Assert.Equal($"https://h/api/member/content/1.0?segment={segment}&folderPath=/R", download.Urllist("R"));
+    }
+
+    [Theory]
+    [InlineData("OTHER", "FO", "?segment=FO&folderPath=/R&filename=a.csv", "?segment=FO&folderPath=/R")]
+    [InlineData("COMMON", "XX", "https://h/api/common/file/download/1.0", "https://h/api/common/content/1.0")]
+    [InlineData("COMMON", "fo", "https://h/api/common/file/download/1.0", "https://h/api/common/content/1.0")]
+    public void UnmatchedCodesLeaveTheirPartOut(string ftype, string segment, string file, string list)
+    {
+        Assert.Equal(file, Make(ftype, segment).UrlDownload("R", "a.csv"));
+        Assert.Equal(list, Make(ftype, segment).Urllist("R"));
+    }
+
+    [Fact]
+    public void NamesAreEscapedAsQueryValues()
+    {
+        var download = Make("COMMON", "SLB");
+        Assert.Equal("https://h/api/common/file/download/1.0?segment=SLB&folderPath=/My+Reports%231&filename=b+c%26d.csv",
+            download.UrlDownload("My Reports#1", "b c&d.csv"));
+        Assert.Equal("https://h/api/common/content/1.0?segment=SLB&folderPath=/My+Reports%231", download.Urllist("My Reports#1"));
+    }
+}
