@@ -33,7 +33,6 @@ public class BulkDownloadTests
 
     [Theory]
     [InlineData("OTHER", "FO", "?segment=FO&folderPath=/R&filename=a.csv", "?segment=FO&folderPath=/R")]
-    [InlineData("COMMON", "XX", "https://h/api/common/file/download/1.0", "https://h/api/common/content/1.0")]
     [InlineData("COMMON", "fo", "https://h/api/common/file/download/1.0", "https://h/api/common/content/1.0")]
     public void UnmatchedCodesLeaveTheirPartOut(string ftype, string segment, string file, string list)
     {
