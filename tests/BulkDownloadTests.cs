@@ -36,8 +36,9 @@ public class BulkDownloadTests
     [InlineData("COMMON", "fo", "https://h/api/common/file/download/1.0", "https://h/api/common/content/1.0")]
     public void UnmatchedCodesLeaveTheirPartOut(string ftype, string segment, string file, string list)
     {
-        Assert.Equal(file, Make(ftype, segment).UrlDownload("R", "a.csv"));
-        Assert.Equal(list, Make(ftype, segment).Urllist("R"));
+        var download = Make(ftype, segment);
+        Assert.Equal(file, download.UrlDownload("R", "a.csv"));
+        Assert.Equal(list, download.Urllist("R"));
     }
 
     [Fact]
