@@ -17,18 +17,18 @@ public class BulkDownloadTests
             Make("MEMBER", "CM").Urllist("Reports"));
 
     [Theory]
-    [InlineData("FO")]
-    [InlineData("CM")]
-    [InlineData("CD")]
-    [InlineData("CO")]
-    [InlineData("MFSS")]
-    [InlineData("SLB")]
-    public void EachSegmentGoesIntoBothAddresses(string segment)
+    [InlineData("COMMON", "common", "FO")]
+    [InlineData("MEMBER", "member", "CM")]
+    [InlineData("COMMON", "common", "CD")]
+    [InlineData("MEMBER", "member", "CO")]
+    [InlineData("COMMON", "common", "MFSS")]
+    [InlineData("MEMBER", "member", "SLB")]
+    public void EachSegmentGoesIntoBothAddresses(string ftype, string path, string segment)
     {
-        var download = Make("MEMBER", segment);
-        Assert.Equal($"https://h/api/member/file/download/1.0?segment={segment}&folderPath=/R&filename=a.csv",
+        var download = Make(ftype, segment);
+        Assert.Equal($"https://h/api/{path}/file/download/1.0?segment={segment}&folderPath=/R&filename=a.csv",
             download.UrlDownload("R", "a.csv"));
-        Assert.Equal($"https://h/api/member/content/1.0?segment={segment}&folderPath=/R", download.Urllist("R"));
+        Assert.Equal($"https://h/api/{path}/content/1.0?segment={segment}&folderPath=/R", download.Urllist("R"));
     }
 
     [Theory]
