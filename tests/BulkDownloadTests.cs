@@ -45,8 +45,8 @@ public class BulkDownloadTests
     public void NamesAreEscapedAsQueryValues()
     {
         var download = Make("COMMON", "SLB");
-        Assert.Equal("https://h/api/common/file/download/1.0?segment=SLB&folderPath=/My+Reports%231&filename=b+c%26d.csv",
-            download.UrlDownload("My Reports#1", "b c&d.csv"));
+        Assert.Equal("https://h/api/common/file/download/1.0?segment=SLB&folderPath=/My+Reports%231&filename=b%2Bc%26d.csv",
+            download.UrlDownload("My Reports#1", "b+c&d.csv"));
         Assert.Equal("https://h/api/common/content/1.0?segment=SLB&folderPath=/My+Reports%231", download.Urllist("My Reports#1"));
     }
 }
