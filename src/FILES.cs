@@ -115,40 +115,40 @@ namespace exapi2
 {
     Folder = System.Net.WebUtility.UrlEncode(Folder);
     // Works the same way as UrlDownload but uses the content path and has no filename parameter.
-    string equotelist = string.Empty;
+    string url = string.Empty;
     if (Ftype == "COMMON")
     {
-        equotelist = Baseurl + "/common/content/" + ver;
+        url = Baseurl + "/common/content/" + ver;
     }
     else if (Ftype == "MEMBER")
     {
-        equotelist = Baseurl + "/member/content/" + ver;
+        url = Baseurl + "/member/content/" + ver;
     }
             if (Segment == "FO")
     {
-        equotelist = equotelist + "?segment=FO&folderPath=/" + Folder;
+        url = url + "?segment=FO&folderPath=/" + Folder;
     }
     else if (Segment == "CM")
     {
-        equotelist = equotelist + "?segment=CM&folderPath=/" + Folder;
+        url = url + "?segment=CM&folderPath=/" + Folder;
     }
             else if (Segment == "CD")
             {
-                equotelist = equotelist + "?segment=CD&folderPath=/" + Folder;
+                url = url + "?segment=CD&folderPath=/" + Folder;
             }
             else if (Segment == "CO")
             {
-                equotelist = equotelist + "?segment=CO&folderPath=/" + Folder;
+                url = url + "?segment=CO&folderPath=/" + Folder;
             }
             else if (Segment == "SLB")
             {
-                equotelist = equotelist + "?segment=SLB&folderPath=/" + Folder;
+                url = url + "?segment=SLB&folderPath=/" + Folder;
             }
             else if (Segment == "MFSS")
             {
-                equotelist = equotelist + "?segment=MFSS&folderPath=/" + Folder;
+                url = url + "?segment=MFSS&folderPath=/" + Folder;
             }
-            return equotelist;
+            return url;
 }
 }
 }
